@@ -388,6 +388,7 @@ namespace LANSettingTool
                             Search_SPrinter_BGW_UniCast.RunWorkerAsync(SearchArea);
                             if (sm.ShowWorkerDialog(SampleAcyncDoWork, null, null, true) != DialogResult.OK)
                             {
+                                Enabled = true;                 // Mono では無効なフォームは閉じられない
                                 Close();
                             }
                         }
@@ -890,6 +891,7 @@ namespace LANSettingTool
             sm.timer1.Stop();
             sm.Close();
 
+            Enabled = true;                 // Mono では無効なフォームは閉じられない
             Close();
         }
 
@@ -1016,6 +1018,7 @@ namespace LANSettingTool
             sm.timer1.Stop();
             sm.Close();
 
+            Enabled = true;                 // Mono では無効なフォームは閉じられない
             Close();        // 20150622
         }
 

@@ -9,6 +9,7 @@ using System.Linq;
 using System.Net;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
+using System.Threading;
 
 namespace LANSettingTool
 {
@@ -20,6 +21,8 @@ namespace LANSettingTool
             public string MAC, Name;
             public string[] Row { get { return new[] { IP == 0 ? "0.0.0.0\0" : ToText(IP), MAC, Name }; } }
         }
+
+        private const int ProbeWaitMs = 1;
 
         private static readonly Dictionary<int, List<Printer>> modules = new Dictionary<int, List<Printer>>();
 
@@ -84,10 +87,12 @@ namespace LANSettingTool
         }
 
         /// <summary>
-        /// Unicast probe of one address: that printer's row, or null when none answers.
+        /// Unicast probe of one address: that printer's row, or null when none answers. Like a
+        /// real probe, it waits a moment for the answer.
         /// </summary>
         public static string[] Unicast(int hModule, string ip)
         {
+            Thread.Sleep(ProbeWaitMs);
             uint target = ToNumber(IPAddress.Parse(ip));
             return Rows(hModule, p => p.IP != 0 && p.IP == target).FirstOrDefault();
         }
