@@ -925,7 +925,6 @@ namespace LANSettingTool
                     for (int j = 0; j < LANSettingTool.Properties.Settings.Default.Retry; j++)
                         {
                         getUnicast[i] = MainMenu.PrinterLANSearch_Unicast(hModule, uniIP);     // 2014.04.21
-                        j++;
                         if (getUnicast[i] != null)
                         {
                             uniIPCnt++;

@@ -243,14 +243,14 @@ namespace LANSettingTool
         /// </summary>
         private void MACaddress_TB_KeyPress(object sender, KeyPressEventArgs e)
         {
-            //英数字,BackSpace,Tab以外は入力不可,TabとBackSpaceの使用に関してはイベントハンドラを追加する必要なし
+            //16進数字,BackSpace,Tab以外は入力不可,TabとBackSpaceの使用に関してはイベントハンドラを追加する必要なし
             if ((e.KeyChar < '0' || '9' < e.KeyChar) &&
-                (e.KeyChar < 'a' || 'z' < e.KeyChar) &&
-                (e.KeyChar < 'A' || 'Z' < e.KeyChar) &&
+                (e.KeyChar < 'a' || 'f' < e.KeyChar) &&
+                (e.KeyChar < 'A' || 'F' < e.KeyChar) &&
                 e.KeyChar != (char)Keys.Back)
             {
-                // Any letter is accepted here. CharacterCasing.Upper, set in the designer, turns
-                // lower-case letters into upper case.
+                // Only the hex letters A-F are accepted here. CharacterCasing.Upper, set in the
+                // designer, turns lower-case letters into upper case.
                 e.Handled = true;
                 //Enterで送信
                 if (e.KeyChar == '\r')
@@ -406,7 +406,7 @@ namespace LANSettingTool
         {
             //コマンドに渡す値の形式を確認
             if (!System.Text.RegularExpressions.Regex.IsMatch(TempIPaddress ?? "", @"^[0-9.]+$") ||
-                !System.Text.RegularExpressions.Regex.IsMatch(MACaddress ?? "", @"^[0-9A-Za-z\-]+$"))
+                !System.Text.RegularExpressions.Regex.IsMatch(MACaddress ?? "", @"^[0-9A-Fa-f\-]+$"))
                 return;
 
             //ProcessStartInfoオブジェクトの作成
@@ -443,6 +443,7 @@ namespace LANSettingTool
                 //WaitForExitはReadToEndを使用した後に呼ばないとデットロックになる
                 //http://msdn.microsoft.com/ja-jp/library/system.diagnostics.process.standardoutput(v=vs.80).aspx
                 p.WaitForExit();
+                p.Dispose();
             }
         }
 

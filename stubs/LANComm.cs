@@ -1,6 +1,7 @@
 // Stand-in for the printers' communication DLL and for the printers on the LAN (see README).
 // It sends nothing on the network: the printers are read from printers.txt beside the program,
-// one a line, "IP/prefix MAC name", IP 0.0.0.0 for a printer that has no address yet. Each call
+// one a line, "IP/prefix MAC name [slow]", IP 0.0.0.0 for a printer that has no address yet; a
+// slow printer's answer comes too late for the first probe, so only a retry finds it. Each call
 // computes its answer from that file and its arguments. Rows are {IP, MAC, name}.
 using System;
 using System.Collections.Generic;
@@ -19,10 +20,13 @@ namespace LANSettingTool
         {
             public uint IP, Mask;
             public string MAC, Name;
+            public bool Slow;
             public string[] Row { get { return new[] { IP == 0 ? "0.0.0.0\0" : ToText(IP), MAC, Name }; } }
         }
 
         private const int ProbeWaitMs = 1;
+
+        private static uint lastProbe;
 
         private static readonly Dictionary<int, List<Printer>> modules = new Dictionary<int, List<Printer>>();
 
@@ -37,7 +41,7 @@ namespace LANSettingTool
             List<Printer> printers = new List<Printer>();
             foreach (string line in File.ReadAllLines(printerFile))
             {
-                string[] cols = line.Split(new[] { ' ', '\t' }, 3, StringSplitOptions.RemoveEmptyEntries);
+                string[] cols = line.Split(new[] { ' ', '\t' }, 4, StringSplitOptions.RemoveEmptyEntries);
                 if (cols.Length < 3 || cols[0].StartsWith("#"))
                     continue;
                 string[] ipPrefix = cols[0].Split('/');
@@ -47,6 +51,7 @@ namespace LANSettingTool
                     Mask = PrefixMask(int.Parse(ipPrefix[1])),
                     MAC = cols[1],
                     Name = cols[2].Trim(),
+                    Slow = cols.Length > 3 && cols[3].Trim() == "slow",
                 });
             }
             lock (modules)
@@ -88,13 +93,16 @@ namespace LANSettingTool
 
         /// <summary>
         /// Unicast probe of one address: that printer's row, or null when none answers. Like a
-        /// real probe, it waits a moment for the answer.
+        /// real probe, it waits a moment for the answer; a slow printer's late answer is caught by
+        /// the next probe of the same address.
         /// </summary>
         public static string[] Unicast(int hModule, string ip)
         {
             Thread.Sleep(ProbeWaitMs);
             uint target = ToNumber(IPAddress.Parse(ip));
-            return Rows(hModule, p => p.IP != 0 && p.IP == target).FirstOrDefault();
+            bool retry = lastProbe == target;
+            lastProbe = target;
+            return Rows(hModule, p => p.IP != 0 && p.IP == target && (!p.Slow || retry)).FirstOrDefault();
         }
 
         private static string[][] Rows(int hModule, Func<Printer, bool> answers)

@@ -19,6 +19,8 @@ namespace LANSettingTool.Tests
         private const string NoAddress = "0.0.0.0\0 0A-00-00-00-00-99 Printer-NoAddress";
         private const string SegmentA1 = "198.51.100.20 0A-00-00-00-64-20 Printer-SegmentA-1";
         private const string SegmentA2 = "198.51.100.21 0A-00-00-00-64-21 Printer-SegmentA-2";
+        private const string SegmentB1 = "203.0.113.30 0A-00-00-00-71-30 Printer-SegmentB-1";
+        private const string SegmentBSlow = "203.0.113.31 0A-00-00-00-71-31 Printer-SegmentB-Slow";
         private const string Marker = "marker";
 
         private static Main Start(Ui ui)
@@ -178,6 +180,11 @@ namespace LANSettingTool.Tests
                 Assert.True(tcpChecked);
                 Assert.Equal(new[] { "198", "51", "100", "0" }, start);
                 Assert.Equal(new[] { "198", "51", "100", "20" }, end);
+
+                Settings.Default.Retry = 2;
+                ui.InDialog(main, "NetWorkSetting_BT", "NetWorkSetting",
+                    f => SearchRange(f, new[] { "203", "0", "113", "30" }, new[] { "203", "0", "113", "31" }));
+                Assert.Equal(new[] { SegmentB1, SegmentBSlow }, Ui.Rows(main));
                 Assert.Empty(ui.Messages);
             });
         }
